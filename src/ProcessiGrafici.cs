@@ -28,7 +28,7 @@ namespace Oscilloscopio1
         /// Index order matters: impostaColoriGrafico takes indices into this array, and the
         /// constructor uses 0 for the background and 4 for the grid.
         /// </summary>
-        private Color[] colori = new Color[] { Color.White, Color.LimeGreen, Color.Blue, Color.Red, Color.Black };
+        internal Color[] colori = new Color[] { Color.White, Color.LimeGreen, Color.Blue, Color.Red, Color.Black };
 
         //Dichiarazione delle variabili
         private Point angolo_alto_SX;
@@ -91,6 +91,9 @@ namespace Oscilloscopio1
             // The back buffer covers only rect, so everything is drawn in form coordinates and
             // Render copies just this area.
             schermo = buffer.Allocate(formAssegnato.CreateGraphics(), rect);
+            // Mono's buffer does not move form coordinates onto rect as .NET's does
+            if (schermo.Graphics.Transform.IsIdentity)
+                schermo.Graphics.TranslateTransform(-rect.X, -rect.Y);
             // Cursor values are scaled against this maximum when drawn, so it must not be 0.
             maxValoreCursori = formAssegnato.maxValoreCursori();
 
