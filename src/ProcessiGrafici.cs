@@ -280,18 +280,18 @@ namespace Oscilloscopio1
             {
                 // Buffer pieno, richiesta di rendering
                 buffer_pronto = true;
-                // Resetting the packet count here also changes the divisor used by
-                // numeroCicliSingolaConversione, while the sum keeps growing.
+                // The cycle sum starts again with the packet count, so that
+                // numeroCicliSingolaConversione stays an average.
                 pacchetti_ricevuti = 0;
+                periodo_campionamento_misure = 0;
                 return;
             }
             
             //Imposto i dati del segnale nel vettore
             for (int i = 2; i < bMaxPacketSize1; i++)
             {
-                // Packet n goes to n*62+i with i from 2, so each block is shifted by 2 and the
-                // first two bytes of dati are never written.
-                dati[(pacchetti_ricevuti * (bMaxPacketSize1 - 2)) + i] = b[i];
+                // Packet n goes to n*62+i-2, so the samples land from dati[0].
+                dati[(pacchetti_ricevuti * (bMaxPacketSize1 - 2)) + i - 2] = b[i];
             }
             pacchetti_ricevuti++;
         }

@@ -1,0 +1,40 @@
+using System;
+using System.Drawing;
+using Oscilloscopio1;
+using Xunit;
+using static Schermo;
+
+// The rules behind the measurements: where the samples land and the cycles per conversion
+public class AcquisizioneTest : IDisposable
+{
+    private readonly Form1 f = Avvia();
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("OSCILLOSCOPIO1_USB_PACCHETTI", null);
+        f.Close();
+    }
+
+    [Fact]
+    public void Misure_di_un_segnale_costante_senza_campioni_falsi()
+    {
+        Scheda(i => 128);
+        Trova<System.Windows.Forms.RadioButton>(f, "radioButtonPitascope").PerformClick();
+        Menu(f, "toolStripMenuItemConnetti");
+        Attendi(1200);
+        Assert.Equal("0", Trova<System.Windows.Forms.Label>(f, "labelVpp").Text);
+        Assert.Equal(2.5.ToString(), Trova<System.Windows.Forms.Label>(f, "labelVmedia").Text);
+        Assert.Equal(2.5.ToString(), Trova<System.Windows.Forms.Label>(f, "labelVeff").Text);
+    }
+
+    [Fact]
+    public void Cicli_per_conversione_restano_la_media_oltre_il_buffer_pieno()
+    {
+        ProcessiGrafici p = new ProcessiGrafici(f, new UsbDevice2(), new Point(12, 36), 400, 800);
+        byte[] pacchetto = new byte[64];
+        pacchetto[0] = 100;
+        for (int n = 0; n < 20; n++)
+            p.inputDati(pacchetto);
+        Assert.Equal(100, p.numeroCicliSingolaConversione());
+    }
+}
