@@ -1,30 +1,22 @@
-using System;
 using System.Drawing;
+using System.Windows.Forms;
 using Oscilloscopio1;
 using Xunit;
 using static Schermo;
 
 // The rules behind the measurements: where the samples land and the cycles per conversion
-public class AcquisizioneTest : IDisposable
+public class AcquisizioneTest : ConForm1
 {
-    private readonly Form1 f = Avvia();
-
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("OSCILLOSCOPIO1_USB_PACCHETTI", null);
-        f.Close();
-    }
-
     [Fact]
     public void Misure_di_un_segnale_costante_senza_campioni_falsi()
     {
         Scheda(i => 128);
-        Trova<System.Windows.Forms.RadioButton>(f, "radioButtonPitascope").PerformClick();
-        Menu(f, "toolStripMenuItemConnetti");
+        Trova<RadioButton>(f, "radioButtonPitascope").PerformClick();
+        Connetti();
         Attendi(1200);
-        Assert.Equal("0", Trova<System.Windows.Forms.Label>(f, "labelVpp").Text);
-        Assert.Equal(2.5.ToString(), Trova<System.Windows.Forms.Label>(f, "labelVmedia").Text);
-        Assert.Equal(2.5.ToString(), Trova<System.Windows.Forms.Label>(f, "labelVeff").Text);
+        Assert.Equal("0", Trova<Label>(f, "labelVpp").Text);
+        Assert.Equal(2.5.ToString(), Trova<Label>(f, "labelVmedia").Text);
+        Assert.Equal(2.5.ToString(), Trova<Label>(f, "labelVeff").Text);
     }
 
     [Fact]

@@ -8,21 +8,8 @@ using Xunit;
 using static Schermo;
 
 // One test for each job of shared/JOBS.md, through Form1 as Main creates it
-public class LavoriTest : IDisposable
+public class LavoriTest : ConForm1
 {
-    private readonly Form1 f = Avvia();
-
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("OSCILLOSCOPIO1_USB_PACCHETTI", null);
-        f.Close();
-    }
-
-    private void Connetti()
-    {
-        Menu(f, "toolStripMenuItemConnetti");
-    }
-
     [Fact]
     public void Avvio_mostra_menu_cornice_e_controlli_senza_sovrapposizioni()
     {
@@ -71,7 +58,7 @@ public class LavoriTest : IDisposable
     [Fact]
     public void Connetti_scheda_disegna_e_misura_i_suoi_pacchetti()
     {
-        string file = Scheda(i => i < 33 ? (byte)20 : (byte)180);
+        Scheda(i => i < 33 ? (byte)20 : (byte)180);
         Trova<RadioButton>(f, "radioButtonPitascope").PerformClick();
         Connetti();
         Assert.Equal("Connesso", Trova<Label>(f, "labelStato").Text);
@@ -82,7 +69,6 @@ public class LavoriTest : IDisposable
             Assert.Contains(Enumerable.Range(0, 380), x => Righe(b, x, Color.Red).Contains(Asse - 180));
             Assert.Contains(Enumerable.Range(0, 380), x => Righe(b, x, Color.Red).Contains(Asse - 20));
         }
-        File.Delete(file);
     }
 
     [Fact]

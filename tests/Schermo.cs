@@ -10,7 +10,27 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Drives the real Form1 as Main creates it and reads what it draws from the X display.
+// Each test gets the real Form1 as Main creates it, shown, and closes it at the end
+public abstract class ConForm1 : IDisposable
+{
+    protected readonly Form1 f = Schermo.Avvia();
+
+    protected void Connetti()
+    {
+        Schermo.Menu(f, "toolStripMenuItemConnetti");
+    }
+
+    public void Dispose()
+    {
+        string scheda = Environment.GetEnvironmentVariable("OSCILLOSCOPIO1_USB_PACCHETTI");
+        if (scheda != null)
+            File.Delete(scheda);
+        Environment.SetEnvironmentVariable("OSCILLOSCOPIO1_USB_PACCHETTI", null);
+        f.Close();
+    }
+}
+
+// Drives Form1 and reads what it draws from the X display
 static class Schermo
 {
     // Inside of the plot frame of Form1.resx (800x400 at 12,36), where ProcessiGrafici draws
