@@ -117,7 +117,8 @@ public class LavoriTest : ConForm1
         Trova<NumericUpDown>(f, "numericUpDownOffsetY").Value = -150;
         using (Bitmap b = Ridisegnato(f))
         {
-            Assert.Equal(0, ColonneTraccia(b, Color.Red) - Enumerable.Range(0, 380).Count(x => Righe(b, x, Color.Red).Any(y => y > Asse + 40)));
+            // Codes 0..100 moved 150 rows down: the whole trace lies below row Asse + 40
+            Assert.All(Enumerable.Range(0, 380), x => Assert.All(Righe(b, x, Color.Red).Where(y => y != Asse), y => Assert.True(y > Asse + 40)));
             Assert.True(ColonneTraccia(b, Color.Red) > 200);
         }
     }

@@ -74,7 +74,7 @@ static class Schermo
         Attendi(500);
     }
 
-    // Runs azione on the first open T while the menu item's modal dialog is up
+    // Runs azione on the open T while the menu item's modal dialog is up
     public static void Dialogo<T>(Form f, string voce, Action<T> azione) where T : Form
     {
         System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 500 };
