@@ -199,9 +199,12 @@ namespace Oscilloscopio1
         // Metodo per visualizzare il voltmetro
         private void voltmetroToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Acquisition is stopped before the modal voltmeter opens. It is not restarted when
-            // the dialog closes.
+            // Acquisition is stopped before the modal voltmeter opens, and the pause box shows it.
+            // It is not restarted when the dialog closes.
             processoGrafico.fermaAcquisizione();
+            checkBoxPausa.Text = "Stop";
+            checkBoxPausa.Checked = false;
+            checkBoxPausa.BackColor = rosso;
             voltmetro.ShowDialog();
         }
 

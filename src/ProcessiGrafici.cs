@@ -194,8 +194,8 @@ namespace Oscilloscopio1
             schermo.Graphics.DrawLine(colore_trigger, rect.Left + rect.Width * marker2 / maxValoreCursori, rect.Y, rect.Left + rect.Width * marker2 / maxValoreCursori, rect.Y + rect.Height);
 
             //Disegno gli assi
-            schermo.Graphics.DrawLine(new Pen(Color.Red), rect.X, centro_grafico.Y, rect.X + rect.Width, centro_grafico.Y);
-            schermo.Graphics.DrawLine(new Pen(Color.Red), centro_grafico.X, rect.Y, centro_grafico.X, rect.Y + rect.Height);
+            schermo.Graphics.DrawLine(Pens.Red, rect.X, centro_grafico.Y, rect.X + rect.Width, centro_grafico.Y);
+            schermo.Graphics.DrawLine(Pens.Red, centro_grafico.X, rect.Y, centro_grafico.X, rect.Y + rect.Height);
 
             //Disegno la linea del trigger
             schermo.Graphics.DrawLine(colore_trigger, rect.X, centro_grafico.Y - trigger, rect.X + rect.Width, centro_grafico.Y - trigger);
@@ -271,6 +271,10 @@ namespace Oscilloscopio1
         /// <param name="b">Pacchetto ricevuto di dati</param>
         public void inputDati(byte[] b)
         {
+            // Nessun pacchetto: la lettura USB non e' andata a buon fine
+            if (b == null)
+                return;
+
             // Incremento il numero dei cicli
             periodo_campionamento_misure += b[0] + (b[1] << 8);
 
@@ -428,15 +432,17 @@ namespace Oscilloscopio1
             {
                 immagine.SetPixel(rect.Width / 2, i, Color.Black);
             }
-            for (int i = 0; i < MAX_PUNTI; i++)
+            for (int i = 0; i < MAX_PUNTI && i < rect.Width; i++)
             {
-                // A sample above half the height gives a negative Y and SetPixel throws; the X
-                // index also needs the width to be at least 256.
-                immagine.SetPixel(i, (rect.Height/2) - dati[i], Color.Blue);
+                // A sample above half the height lies above the image and is left out, as the
+                // frame clips it on screen.
+                if (dati[i] <= rect.Height / 2)
+                    immagine.SetPixel(i, (rect.Height/2) - dati[i], Color.Blue);
             }
             // Relative path: the file lands in the current working directory and replaces any
             // earlier snapshot.
             immagine.Save("immagine.bmp");
+            immagine.Dispose();
         }
     }
 }

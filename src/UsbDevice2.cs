@@ -51,6 +51,9 @@ namespace Oscilloscopio1
 				return true;
 			}
 
+			// The device of an earlier connection is released before it is opened again
+			if (dispositivo != null)
+				dispositivo.Close();
 			// Returns null when no matching device is present. In that case no reader is opened.
 			dispositivo = UsbDevice.OpenUsbDevice(cercaDispositivo);
 
@@ -104,12 +107,14 @@ namespace Oscilloscopio1
 			{
 				int numero_byte_letti = 0;
 				timer_trasferimento.Start();
-				// 100 ms timeout. The byte count is ignored, so on a short read or timeout, stale
-				// bytes from the previous packet stay in the buffer.
+				// 100 ms timeout. A short read or a timeout gives no packet (null), so stale bytes
+				// from the previous packet never pass for new samples.
 				endpoint1reader.Read(buffer, 100, out numero_byte_letti);
 				timer_trasferimento.Stop();
 				tempo_trasferimento_singolo = timer_trasferimento.ElapsedMilliseconds;
 				timer_trasferimento.Reset();
+				if (numero_byte_letti != bMaxPacketSize1)
+					return null;
 
 				// The same array is returned on every call. A caller that keeps it sees it
 				// overwritten by the next transfer.

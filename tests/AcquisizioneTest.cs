@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Oscilloscopio1;
 using Xunit;
@@ -10,7 +12,9 @@ public class AcquisizioneTest : ConForm1
     [Fact]
     public void Misure_di_un_segnale_costante_senza_campioni_falsi()
     {
-        Scheda(i => 128);
+        string scheda = Scheda(i => 128);
+        // One packet, then a short transfer whose 8 zero samples must not count
+        File.WriteAllBytes(scheda, File.ReadAllBytes(scheda).Take(64).Concat(new byte[10]).ToArray());
         Trova<RadioButton>(f, "radioButtonPitascope").PerformClick();
         Connetti();
         Attendi(1200);

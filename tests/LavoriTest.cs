@@ -186,6 +186,16 @@ public class LavoriTest : ConForm1
                 Assert.True(Uguale(Color.Black, b.GetPixel(600, Asse)));
                 Assert.True(Enumerable.Range(0, 256).Count(x => Righe(b, x, Color.Blue).Any(y => y < Asse - 10)) > 100);
             }
+
+            // Codes above half the frame height are left out of the image, the rest is saved
+            Menu(f, "toolStripMenuItemDisconnetti");
+            Scheda(i => i < 33 ? (byte)20 : (byte)220);
+            Trova<RadioButton>(f, "radioButtonPitascope").PerformClick();
+            Connetti();
+            File.Delete("immagine.bmp");
+            Trova<Button>(f, "buttonSalvaImmagine").PerformClick();
+            using (Bitmap b = new Bitmap("immagine.bmp"))
+                Assert.Contains(Enumerable.Range(0, 256), x => Righe(b, x, Color.Blue).Contains(Asse - 20));
         }
         finally
         {

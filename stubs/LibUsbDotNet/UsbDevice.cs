@@ -35,6 +35,12 @@ namespace LibUsbDotNet
         {
             return new UsbEndpointReader(pacchetti);
         }
+
+        // The stand-in board holds no handle of the system's, so there is nothing to release
+        public bool Close()
+        {
+            return true;
+        }
     }
 
     public class UsbEndpointReader
