@@ -66,7 +66,7 @@ namespace Oscilloscopio1
             if (gestoreUsb.connetti())
             {
                 // The source cannot change while connected, since selezionaHardware only changes
-                // which branch trasferimentoBulnIN takes.
+                // which branch trasferimentoBulkIN takes.
                 radioButtonPitascope.Enabled = false;
                 radioButtonSimulatore.Enabled = false;
                 labelStato.Text = "Connesso";

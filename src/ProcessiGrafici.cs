@@ -131,7 +131,7 @@ namespace Oscilloscopio1
         private void timerAcquisizione_Tick(object sender, EventArgs e)
         {
             // The bulk read runs on the UI thread, so a slow transfer holds up drawing and input.
-            inputDati(gestoreUsb.trasferimentoBulnIN());//Ricevo un pacchetto di dati
+            inputDati(gestoreUsb.trasferimentoBulkIN());//Ricevo un pacchetto di dati
             
             // The flag is cleared after drawing so one full buffer gives one frame.
             if (buffer_pronto)//Se buffer pieno renderizzo l'immagine

@@ -82,7 +82,7 @@ namespace Oscilloscopio1
 		}
 
 		// Metodo per leggere i buffer dal device
-		public byte[] trasferimentoBulnIN()
+		public byte[] trasferimentoBulkIN()
 		{
 			if (hardware == 0)
 			{
