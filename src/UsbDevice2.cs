@@ -21,7 +21,7 @@ namespace Oscilloscopio1
 		private const int info_byte = 2;
 
 		private int hardware;
-		private int temp;
+		private int campioni_simulati;
 
 		private UsbDevice dispositivo;
 		private UsbDeviceFinder cercaDispositivo;
@@ -93,14 +93,14 @@ namespace Oscilloscopio1
 
 				for (int i = info_byte; i < bMaxPacketSize1; i++)
 				{
-					// One full sine period takes 80 samples (0.025·π per step). temp makes
-					// consecutive packets continue the wave.
-					buffer[i] = (byte)(50 + 50 * Math.Sin((i + temp) * 0.025 * Math.PI));
+					// One full sine period takes 80 samples (0.025·π per step). campioni_simulati
+					// makes consecutive packets continue the wave.
+					buffer[i] = (byte)(50 + 50 * Math.Sin((i + campioni_simulati) * 0.025 * Math.PI));
 				}
 
 				// Advances by the 62 samples actually produced, so there is no gap or overlap
-				// between packets. temp grows without bound.
-				temp = temp + 64 - 2;
+				// between packets. campioni_simulati grows without bound.
+				campioni_simulati = campioni_simulati + bMaxPacketSize1 - info_byte;
 				return buffer;
 			}
 			else
