@@ -7,7 +7,7 @@ using Oscilloscopio1;
 using Xunit;
 using static Schermo;
 
-// One test for each job of shared/JOBS.md, through Form1 as Main creates it
+// One test for each thing a user does, through Form1 as Main creates it
 public class LavoriTest : ConForm1
 {
     [Fact]
